@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class doNotDestroy : MonoBehaviour
+{
+    /// <summary>
+    /// Keeps this object alive across scene loads.
+    /// </summary>
+    void Awake(){
+	    DontDestroyOnLoad(transform.gameObject);
+    }
+}
