@@ -17,11 +17,9 @@ public class email : MonoBehaviour
         // press it starts at period 2.
         if(Input.GetKeyDown("1")){
 		    mode = 1;
-	    }
-	    if(Input.GetKeyDown("2")){
+	    } else if(Input.GetKeyDown("2")){
 		    mode = 2;
-	    }
-	    if(Input.GetKeyDown("3")){
+	    } else if(Input.GetKeyDown("3")){
 		    mode = 3;
 	    }
     }

@@ -13,11 +13,9 @@ public class tree : MonoBehaviour
     void Update(){
         if(Input.GetKeyDown("1")){
 		    mode = 1;
-	    }
-	    if(Input.GetKeyDown("2")){
+	    } else if(Input.GetKeyDown("2")){
 		    mode = 2;
-	    }
-	    if(Input.GetKeyDown("3")){
+	    } else if(Input.GetKeyDown("3")){
 		    mode = 3;
 	    }
 	    // Once the peach is received, fin is turned back on every frame, even if other code hides
