@@ -13,10 +13,10 @@ public class playerControl : MonoBehaviour
 	    rb = GetComponent<Rigidbody>();
     }
 
-    // Update is called once per frame
-    void Update()
+    // FixedUpdate is called once per physics step
+    void FixedUpdate()
     {
-        // Force is added every rendered frame, so the push grows with frame rate; speed scales it.
+        // Force is added every physics step, so the push does not depend on frame rate; speed scales it.
         float h = Input.GetAxis("Horizontal");
 	    float v = Input.GetAxis("Vertical");
 	    Vector3 movement = new Vector3(h, 0.0f, v);

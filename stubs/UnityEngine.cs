@@ -62,10 +62,11 @@ namespace UnityEngine {
 			m.Invoke(c, m.GetParameters().Length == 0 ? null : new[]{value});
 		}
 
-		// One frame: Start, Update, physics over a fixed 0.02 s, LateUpdate; then the input goes.
+		// One frame: Start, Update, FixedUpdate and physics over a fixed 0.02 s, LateUpdate; then the input goes.
 		public static void Step(){
 			Each("Start");
 			Each("Update");
+			Each("FixedUpdate");
 			foreach(GameObject g in scene.Where(g => g.activeSelf)){
 				Rigidbody rb = g.GetComponent<Rigidbody>();
 				if(rb != null){
